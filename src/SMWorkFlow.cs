@@ -40,6 +40,8 @@ public class SMWorkFlow
     public void Assign(SMWorkFlow _OtherInstance)
     {
         // Replaces rather than appends, so assigning twice never duplicates steps.
+        Note = _OtherInstance.Note;
+        Text = _OtherInstance.Text;
         actions.Clear();
         for (int i = 0; i < _OtherInstance.Actions.Count; i++)
         {

@@ -24,10 +24,14 @@ public class SMWorkFlowTests
     public void CopyKeepsStatesRenumbersAndRebinds()
     {
         SMWorkFlow src = Make(new LorleRex(), SMWorkFlowActionState.None, SMWorkFlowActionState.Perform);
+        src.Note = "n";
+        src.Text = "t";
         LorleRex other = new LorleRex();
         SMWorkFlow copy = new SMWorkFlow(src, other);
         Assert.Equal(SMWorkFlowActionState.Perform, copy.Actions[1].State);
         Assert.Equal(1, copy.Actions[1].Index);
+        Assert.Equal("n", copy.Note);
+        Assert.Equal("t", copy.Text);
         Assert.Same(other, copy.Actions[0].SM);
         Assert.Same(src.SM, new SMWorkFlow(src).Actions[0].SM);
         copy.Actions.Clear();
@@ -46,10 +50,11 @@ public class SMWorkFlowTests
     public void AssignReplaces()
     {
         SMWorkFlow src = Make(null, SMWorkFlowActionState.None, SMWorkFlowActionState.Executed);
-        SMWorkFlow wf = new SMWorkFlow();
+        SMWorkFlow wf = new SMWorkFlow() { Note = "old" };
         wf.Assign(src);
         wf.Assign(src);
         Assert.Equal(2, wf.Actions.Count);
+        Assert.Null(wf.Note);
     }
 
     [Fact]
